@@ -135,7 +135,7 @@ namespace Obsalin
                 this.Session.Config.IntervalDetailMax = Convert.ToInt32(this.IntervalDetailMax.Text);
                 this.Session.Config.FilterUrls = this.FilterUrls.Text;
 
-                this.Session.LastUpdate = DateTime.Now;
+                this.Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
