@@ -15,6 +15,7 @@ namespace Obsalin
     {
         AppSession Session;
         bool SdhInit = false;
+        string SavedCfg;
 
         private System.ComponentModel.IContainer components = null;
         private UITabControl Tab1;
@@ -83,6 +84,7 @@ namespace Obsalin
 
         private void FrmInstagramSetting_Load(object sender, EventArgs e)
         {
+            this.SavedCfg = JsonConvert.SerializeObject(this.Session.Config);
             this.SetCfg(this.Session.Config);
 
             this.SdhInit = true;
@@ -140,7 +142,19 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug(string.Format("ḾḌḛḈṍḞḈḙḙḄḃḊṍḞḙḈḝṍḖṝḐṍṗṍḖṜḐ", tempInt, ex.Message), "햎햩햡햨");
+                JsonConvert.PopulateObject(this.SavedCfg, this.Session.Config);
+                this.DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                JsonConvert.PopulateObject(this.SavedCfg, this.Session.Config);
+            }
+            base.OnFormClosed(e);
         }
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
@@ -178,7 +192,7 @@ namespace Obsalin
             this.LblOptions.Text = ct.Options;
             this.IsSaveOnlyHasPhone.Text = ct.IsSaveOnlyHasPhone;
             this.LblInterval.Text = ct.Interval;
-            this.LblIntervalList.Text = ct.GetDetail;
+            this.LblIntervalList.Text = ct.GetList;
             this.LblIntervalNextPage.Text = ct.NextPage;
             this.LblIntervalDetail.Text = ct.GetDetail;
             this.LblSecond1.Text = ct.Seconds;

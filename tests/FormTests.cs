@@ -54,20 +54,30 @@ public class FormTests
     }
 
     [Fact]
-    public void OkWithEmptyIntervalKeepsTheRest()
+    public void FailedOkStaysOpenAndCancelKeepsConfig()
     {
         AppSession s = OpenSettings(out FrmBusinesslistInternationalSetting frm);
         using (frm)
         {
             Find<ComboBox>(frm, "PhoneFormat").SelectedItem = "Kenya (+254)";
-            Find<TextBox>(frm, "FilterPhoneInitial").Text = "7";
+            Find<CheckBox>(frm, "IsSaveOnlyHasPhone").Checked = false;
             Find<TextBox>(frm, "IntervalListMin").Text = "3";
-            Find<TextBox>(frm, "IntervalListMax").Text = "";
-            Find<TextBox>(frm, "IntervalNextPageMin").Text = "4";
-            Find<Button>(frm, "btnOK").PerformClick();
+            Find<TextBox>(frm, "IntervalListMax").Text = "abc";
+            bool warned = false;
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                closer.Tick += (o, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm).ToList()) { warned = true; f.Close(); } };
+                closer.Start();
+                Find<Button>(frm, "btnOK").PerformClick();
+            }
+            object[] unchanged = { "Nigeria (+234)", "8", true, 2, 9, DateTime.MinValue };
+            Assert.True(warned);
+            Assert.Equal(DialogResult.None, frm.DialogResult);
+            Assert.Equal(unchanged, new object[] { s.Config.PhoneFormat, s.Config.FilterPhoneInitial, s.Config.IsSaveOnlyHasPhone, s.Config.IntervalListMin, s.Config.IntervalListMax, s.LastUpdate });
 
-            Assert.Equal(new object[] { "Kenya (+254)", "7", 3, 9, 1, "a.com", DateTime.MinValue },
-                new object[] { s.Config.PhoneFormat, s.Config.FilterPhoneInitial, s.Config.IntervalListMin, s.Config.IntervalListMax, s.Config.IntervalNextPageMin, s.Config.FilterUrls, s.LastUpdate });
+            Find<Button>(frm, "BtnReset").PerformClick();
+            frm.Close();
+            Assert.Equal(unchanged, new object[] { s.Config.PhoneFormat, s.Config.FilterPhoneInitial, s.Config.IsSaveOnlyHasPhone, s.Config.IntervalListMin, s.Config.IntervalListMax, s.LastUpdate });
         }
     }
 
