@@ -82,7 +82,7 @@ namespace Obsalin
             }
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmBusinesslistInternationalSetting_Load(object sender, EventArgs e)
         {
             this.SavedCfg = JsonConvert.SerializeObject(this.Session.Config);
             this.SetCfg(this.Session.Config);
