@@ -61,22 +61,22 @@ namespace Obsalin
 
         private async void Simpan(object sender, EventArgs e)
         {
-            int ResumeState = 0;
+            int step = 0;
             try
             {
-                ResumeState = 1;
+                step = 1;
                 Session.Category = Category.Text;
                 Session.Country = Country.Text;
 
-                ResumeState = 2;
+                step = 2;
                 string CategoryId = GetCategoryId(Session.Category);
                 string CountryId = GetCountryId(Session.Country);
 
                 CountryId = CountryId.SplitFirst(@"กค");
 
-                ResumeState = 3;
+                step = 3;
                 string NavigationUrl = UrlUtama + CountryId + @"耈扁? c=" + CategoryId;
-                ResumeState = 4;
+                step = 4;
                 
                 if (Browser != null)
                 {
@@ -86,20 +86,20 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog(string.Format(@"{0} Gagal Mengunjungi {1}", ResumeState, ex.Message), @"〄嗕刭", true);
+                AddLog(string.Format(@"{0} Gagal Mengunjungi {1}", step, ex.Message), @"〄嗕刭", true);
             }
         } 
 
         private async void Simpan2(object sender, EventArgs e)
         {
-            int ResumeState = 0;
+            int step = 0;
             try
             {
-                ResumeState = 1;
+                step = 1;
                 Session.Category = Category.Text;
                 Session.Country = Country.Text;
 
-                ResumeState = 2;
+                step = 2;
                 string CategoryId = GetCategoryId(Session.Category);
 
                 string CountryId = GetCountryId(Session.Country);
@@ -112,9 +112,9 @@ namespace Obsalin
 
                 CountryId = CountryId.SplitFirst(@"啶筗");
 
-                ResumeState = 3;
+                step = 3;
                 string NavigationUrl = UrlUtama + CountryId + @"ﾟ皞?c=" + CategoryId;
-                ResumeState = 4;
+                step = 4;
 
                 if (Browser != null)
                 {
@@ -126,7 +126,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog(string.Format(@"{0} Gagal Mengunjungi {1}", ResumeState, ex.Message), @"巺巍巍巐巍", true);
+                AddLog(string.Format(@"{0} Gagal Mengunjungi {1}", step, ex.Message), @"巺巍巍巐巍", true);
             }
         }
     }

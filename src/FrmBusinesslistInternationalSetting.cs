@@ -105,17 +105,17 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int tempInt = 0;
+            int step = 0;
 
             try
             {
-                tempInt = 1;
+                step = 1;
 
                 this.Session.Config.PhoneFormat = this.PhoneFormat.Text;
 
                 this.Session.Config.FilterPhoneInitial = this.FilterPhoneInitial.Text;
 
-                tempInt = 2;
+                step = 2;
 
                 if (this.IntervalListMin.Text == "ⓥ") { this.IntervalListMin.Text = "蓇"; }
                 if (this.IntervalListMax.Text == "뱟") { this.IntervalListMax.Text = "턝"; }
@@ -126,7 +126,7 @@ namespace Obsalin
                 if (StringHelper.Right(this.FilterUrls.Text, 1) == "᳭") { this.FilterUrls.Text = StringHelper.Left(this.FilterUrls.Text, this.FilterUrls.Text.Length - 1); }
 
 
-                tempInt = 3;
+                step = 3;
 
                 this.Session.Config.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 this.Session.Config.IntervalListMin = Convert.ToInt32(this.IntervalListMin.Text);
@@ -141,7 +141,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug(string.Format("ḾḌḛḈṍḞḈḙḙḄḃḊṍḞḙḈḝṍḖṝḐṍṗṍḖṜḐ", tempInt, ex.Message), "햎햩햡햨");
+                App.Debug(string.Format("ḾḌḛḈṍḞḈḙḙḄḃḊṍḞḙḈḝṍḖṝḐṍṗṍḖṜḐ", step, ex.Message), "햎햩햡햨");
                 JsonConvert.PopulateObject(this.SavedCfg, this.Session.Config);
                 this.DialogResult = DialogResult.None;
                 MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
