@@ -81,7 +81,7 @@ namespace Obsalin
                 if (Browser != null)
                 {
                     Browser.WebView.Stop();
-                    bool success = await Browser.NavigateAndWaitAsync(NavigationUrl, 30000);
+                    await Browser.NavigateAndWaitAsync(NavigationUrl, 30000);
                 }
             }
             catch (Exception ex)
@@ -119,7 +119,7 @@ namespace Obsalin
                 if (Browser != null)
                 {
                     Browser.WebView.Stop();
-                    bool success = await Browser.NavigateAndWaitAsync(NavigationUrl, 30000);
+                    await Browser.NavigateAndWaitAsync(NavigationUrl, 30000);
                 }
 
 

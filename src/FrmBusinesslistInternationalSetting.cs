@@ -94,8 +94,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings transAppCfg = new AppSettings();
-            this.SetCfg(transAppCfg);
+            this.SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -229,7 +228,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug("" + ex.Message, "뷛뷬뷬뷱뷬");
+                App.Debug(ex.Message, "뷛뷬뷬뷱뷬");
             }
 
             this.FilterPhoneInitialInfo.Text = strPhoneInitial + "萃萍" + BaseConfig<CT>.Current.PhoneInitial;
