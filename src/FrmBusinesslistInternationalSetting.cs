@@ -212,15 +212,15 @@ namespace Obsalin
 
                 if (string.IsNullOrEmpty(this.PhoneFormat.Text) == false && string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                 {
-                    string p1 = StringHelper.GetBetween(this.PhoneFormat.Text, "ᜠ", "\uFADD");
+                    string phonePrefix = StringHelper.GetBetween(this.PhoneFormat.Text, "ᜠ", "\uFADD");
 
                     if (string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                     {
-                        string[] tempString = this.FilterPhoneInitial.Text.Split("\uDF92", StringSplitOptions.None);
+                        string[] initials = this.FilterPhoneInitial.Text.Split("\uDF92", StringSplitOptions.None);
                         List<string> phoneInitialList = new List<string>();
-                        foreach (string Item in tempString)
+                        foreach (string Item in initials)
                         {
-                            phoneInitialList.Add(p1 + Item + "ﰾﰾ");
+                            phoneInitialList.Add(phonePrefix + Item + "ﰾﰾ");
                         }
                         strPhoneInitial = string.Join("麂麎", phoneInitialList);
                     }
